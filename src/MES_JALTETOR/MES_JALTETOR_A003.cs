@@ -2683,7 +2683,7 @@ namespace MES_JALTETOR
                     gridDW13.Rows.Add();
                     gridDW13.SetData(this.gridDW13.Rows.Fixed + i, this.gridDW13.Cols.Fixed, (i + 1).ToString());
                     gridDW13.SetData(this.gridDW13.Rows.Fixed + i, this.gridDW13.Cols.Fixed + 1, dtData1.Rows[i]["UD_MINOR_NM"]);
-                    gridDW13.SetData(this.gridDW13.Rows.Fixed + i, this.gridDW13.Cols.Fixed + 2, dtData1.Rows[i]["VALUE1"].ToString() + dtData1.Rows[i]["UD_MINOR_NM1"].ToString() + dtData1.Rows[i]["VALUE1"].ToString());
+                    gridDW13.SetData(this.gridDW13.Rows.Fixed + i, this.gridDW13.Cols.Fixed + 2, dtData1.Rows[i]["VALUE1"].ToString() + dtData1.Rows[i]["UD_MINOR_NM1"].ToString() + dtData1.Rows[i]["VALUE2"].ToString());
                     // A row named 냉각수 also stores its value in nColdWaterTemp and nTempGap. A
                     // non-numeric value throws and stops filling the grid at that row.
                     if (dtData1.Rows[i]["UD_MINOR_NM"].ToString() == "냉각수")

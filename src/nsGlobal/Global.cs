@@ -167,15 +167,14 @@ namespace nsGlobal
                 // WS01_20240131.log for code WS01. If szWorkSpaceCD has not been read yet, the
                 // name starts with the underscore.
                 szExePath = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
-                // This keeps the trailing backslash, and the next line adds another one. The
-                // doubled separator in the path is accepted by Windows file APIs.
-                szExePath = szExePath.Substring(0, szExePath.LastIndexOf(@"\") + 1);
-                szFilePath = szExePath + @"\" + Global.workinfo.szWorkSpaceCD + "_" + System.DateTime.Now.ToString("yyyyMMdd") + ".log";
+                // This keeps the trailing separator, and the file name follows it directly.
+                szExePath = szExePath.Substring(0, szExePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
+                szFilePath = szExePath + Global.workinfo.szWorkSpaceCD + "_" + System.DateTime.Now.ToString("yyyyMMdd") + ".log";
 
                 // The directory is the folder of the running module, so in practice it already
                 // exists. The check only matters if the path building above is changed to use a
                 // subfolder.
-                System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(szFilePath.Substring(0, szFilePath.LastIndexOf(@"\") + 1));
+                System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(szFilePath.Substring(0, szFilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1));
                 if (!dir.Exists) dir.Create();
 
                 // FileShare.ReadWrite lets the log stay open in a viewer, or be written by another

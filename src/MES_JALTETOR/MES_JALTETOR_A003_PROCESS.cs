@@ -105,8 +105,9 @@ namespace MES_JALTETOR
 		private void btnClose_MouseDown(object sender, MouseEventArgs e)
 		{
 			// Closes without writing the configuration file. Workinfo itself has already been
-			// updated by the loading methods.
-			this.Dispose();
+			// updated by the loading methods. Close, not Dispose: a modal form disposed while open
+			// leaves the main screen disabled under Mono.
+			this.Close();
 		}
 
 		/// <summary>

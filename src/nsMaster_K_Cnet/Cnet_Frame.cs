@@ -20,10 +20,10 @@ namespace nsMaster_K_Cnet
         /// <summary>How long a reply may take to come in full.</summary>
         private const int REPLY_TIMEOUT_MS = 1000;
 
-        public const int RESULT_ACK = 0;
-        public const int RESULT_NAK = -1;
-        public const int RESULT_TIMEOUT = -2;
-        public const int RESULT_PORT_CLOSED = -3;
+        private const int RESULT_ACK = 0;
+        private const int RESULT_NAK = -1;
+        private const int RESULT_TIMEOUT = -2;
+        private const int RESULT_PORT_CLOSED = -3;
 
         /// <summary>
         /// Writes nCount words of szData from szDevice at szAddress (e.g. "D", "0000"). Returns 0

@@ -10,7 +10,18 @@ namespace WinControl
     /// </summary>
     public class SSMRadioButton : UserControl
     {
-        private readonly RadioButton radioButton = new RadioButton();
+        private readonly RadioButton radioButton = new FixedRadioButton();
+
+        /// <summary>Mono's RadioButton flips Checked on a click even with AutoCheck off; a click here keeps it.</summary>
+        private class FixedRadioButton : RadioButton
+        {
+            protected override void OnClick(EventArgs e)
+            {
+                bool bChecked = this.Checked;
+                base.OnClick(e);
+                this.Checked = bChecked;
+            }
+        }
 
         public SSMRadioButton()
         {

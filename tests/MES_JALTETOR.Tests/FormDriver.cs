@@ -47,6 +47,18 @@ namespace MES_JALTETOR.Tests
             }
         }
 
+        /// <summary>
+        /// A real press and release of the left button on the control's middle, through the X server. The
+        /// pointer goes back after, since without a window manager keys go to the window under it.
+        /// </summary>
+        public static void Click(Control control)
+        {
+            System.Drawing.Point ptMiddle = control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2));
+            Pump(300);
+            System.Diagnostics.Process.Start("xdotool", "mousemove --sync " + ptMiddle.X + " " + ptMiddle.Y + " click 1 mousemove restore").WaitForExit();
+            Pump(300);
+        }
+
         /// <summary>Runs the action while a timer reads ("title|message") and closes every message shown.</summary>
         public static List<string> Messages(Action action)
         {

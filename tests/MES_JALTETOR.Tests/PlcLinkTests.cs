@@ -5,6 +5,7 @@ using System.Text;
 using System.Threading.Tasks;
 using nsMaster_K_Cnet;
 using nsWinSerial;
+using WinControl;
 using Xunit;
 
 namespace MES_JALTETOR.Tests
@@ -24,14 +25,24 @@ namespace MES_JALTETOR.Tests
         }
 
         [Fact]
-        public void ManualMode_WritesNothing()
+        public void ManualMode_WritesNothing_ClickingAutoAgainWrites()
         {
+            SSMRadioButton rdoAuto = FormDriver.Field<SSMRadioButton>(frmMain, "rdoAuto");
+            SSMRadioButton rdoManual = FormDriver.Field<SSMRadioButton>(frmMain, "rdoManual");
             int nBefore = FormDriver.PlcWrites(0).Count;
-            FormDriver.Call(frmMain, "rdoManual_MouseDown", null, EventArgs.Empty);
+            FormDriver.Click(rdoManual);
+            Assert.True(rdoManual.Checked);
+            Assert.False(rdoAuto.Checked);
             Assert.Empty(Scan("L20261214004"));
             Assert.Empty(FormDriver.Messages(() => FormDriver.Call(frmMain, "btnSKIP_WORK_END_MouseDown", null, null)));
             FormDriver.Call(frmMain, "btnWorkEnd_MouseDown", null, EventArgs.Empty);
             Assert.Empty(FormDriver.PlcWrites(nBefore));
+
+            FormDriver.Click(rdoAuto);
+            Assert.True(rdoAuto.Checked);
+            Assert.False(rdoManual.Checked);
+            Assert.Empty(Scan("L20261214005"));
+            Assert.Equal(new[] { "D0000=0003", "D0001=0001" }, FormDriver.PlcWrites(nBefore));
         }
     }
 

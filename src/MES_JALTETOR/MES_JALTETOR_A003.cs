@@ -1797,7 +1797,7 @@ namespace MES_JALTETOR
             // Refreshed after the process dialog closes, so the header, facility name and operator
             // list follow the values workinfo holds at that point.
             windowsFormMain1.ProcessName = nsGlobal.Global.workinfo.szProcessNM;
-            this.windowsFormMain1.Caption = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            this.windowsFormMain1.Caption = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             this.lblFacilityName.Caption = nsGlobal.Global.workinfo.szFacilityNM;
             Retrive_Operator();
         }
@@ -1922,9 +1922,17 @@ namespace MES_JALTETOR
                     this.txtScanLot.Focus();
                     return;
                 }
+                // A lot in work (counting down, or ended and 작업완료 not yet pressed) is finished
+                // first; otherwise its end would never be recorded.
+                if (bMeasureWorking || this.btnWorkEnd.Visible)
+                {
+                    nsUsrFunction.UsrFunction.MessageBoxInfo("롤러믹싱 작업중에 있습니다.", "LOT-NO스캔");
+                    this.txtScanLot.Focus();
+                    return;
+                }
                 // Fills the labels and both grids. The MX06 query below reads lblWorkOrderNo, so
-                // this must run first.
-                Scan_Lot_RetriveData();
+                // this must run first, and a failed lookup stops the scan here.
+                if (!Scan_Lot_RetriveData()) return;
 
                 // On라인지시번호가 있으면
                 string sSql = "MX06";
@@ -2074,7 +2082,7 @@ namespace MES_JALTETOR
         // 작업초기값
         private void InitWorking()
         {
-            windowsFormMain1.Caption = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            windowsFormMain1.Caption = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             this.lblFacilityName.Caption = nsGlobal.Global.workinfo.szFacilityNM;
             szPRODT_ORDER_NO = "";
             szOPR_NO = "";
@@ -2321,7 +2329,7 @@ namespace MES_JALTETOR
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            this.windowsFormMain1.Caption = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            this.windowsFormMain1.Caption = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
 
 
@@ -2423,7 +2431,7 @@ namespace MES_JALTETOR
         }
 
         // 스캔한 LOT-NO 조회
-        private void Scan_Lot_RetriveData()
+        private bool Scan_Lot_RetriveData()
         {
             try
             {
@@ -2439,12 +2447,12 @@ namespace MES_JALTETOR
                 if (!szResult.Equals("OK"))
                 {
                     nsUsrFunction.UsrFunction.MessageBoxErr(szResult.Substring(2), "스캔LOT조회");
-                    return;
+                    return false;
                 }
                 if (dtData1.Rows.Count == 0)
                 {
                     nsUsrFunction.UsrFunction.MessageBoxErr("스캔한 배합정보가 존재하지 않습니다.", "스캔LOT조회");
-                    return;
+                    return false;
                 }
                 // Only the first matching row is shown.
                 lblWorkOrderNo.Caption = dtData1.Rows[0]["WK_ORD_NO"].ToString();
@@ -2459,6 +2467,7 @@ namespace MES_JALTETOR
                 // The scan box is cleared only after a successful lookup, so a failed scan stays
                 // in the box.
                 this.txtScanLot.text = "";
+                return true;
             }
             catch (System.Exception ex)
             {
@@ -2468,6 +2477,7 @@ namespace MES_JALTETOR
             {
                 LoadingForm(false);
             }
+            return false;
         }
 
         // PLC정보 가져오기
@@ -2562,8 +2572,9 @@ namespace MES_JALTETOR
                 szRESULT_NO = dtData.Rows[0]["RESULT_NO"].ToString();
                 szREAL_START_DT = dtData.Rows[0]["REAL_START_DT"].ToString();
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                nsUsrFunction.UsrFunction.MessageBoxErr(ex.Message, "롤러작업 시작");
             }
             finally
             {
@@ -2684,12 +2695,12 @@ namespace MES_JALTETOR
                     gridDW13.SetData(this.gridDW13.Rows.Fixed + i, this.gridDW13.Cols.Fixed, (i + 1).ToString());
                     gridDW13.SetData(this.gridDW13.Rows.Fixed + i, this.gridDW13.Cols.Fixed + 1, dtData1.Rows[i]["UD_MINOR_NM"]);
                     gridDW13.SetData(this.gridDW13.Rows.Fixed + i, this.gridDW13.Cols.Fixed + 2, dtData1.Rows[i]["VALUE1"].ToString() + dtData1.Rows[i]["UD_MINOR_NM1"].ToString() + dtData1.Rows[i]["VALUE2"].ToString());
-                    // A row named 냉각수 also stores its value in nColdWaterTemp and nTempGap. A
-                    // non-numeric value throws and stops filling the grid at that row.
+                    // A row named 냉각수 also stores VALUE1 in nColdWaterTemp and VALUE2 in nTempGap.
+                    // A non-numeric value throws and stops filling the grid at that row.
                     if (dtData1.Rows[i]["UD_MINOR_NM"].ToString() == "냉각수")
                     {
                         nColdWaterTemp = System.Double.Parse(dtData1.Rows[i]["VALUE1"].ToString());
-                        nTempGap = System.Double.Parse(dtData1.Rows[i]["VALUE1"].ToString());
+                        nTempGap = System.Double.Parse(dtData1.Rows[i]["VALUE2"].ToString());
                     }
                 }
             }
@@ -2878,10 +2889,12 @@ namespace MES_JALTETOR
             sSend = sSend + szCommonFiles;
             nsSocketClient.SocketClient clientSend = new nsSocketClient.SocketClient();
             bool bRet = clientSend.SocketSendRecv(nsGlobal.Global.workinfo.szServerIP, nsGlobal.Global.workinfo.szPortNo, sSend);
-            if (!(bRet)) return;
+            // An NG reply is left like a failed send: nothing is downloaded.
+            if (!(bRet) || !clientSend.szRecvData.StartsWith("OK")) return;
 
             string[] recvData = new string[] { };
-            // Skips the two-character status. Records are split on '\x006' and fields on '\x004'.
+            // Skips the two-character status. Records are split on '\x006' and fields on '\x004';
+            // an empty or short record is skipped.
             string szRecvData = clientSend.szRecvData.Substring(2, clientSend.szRecvData.Length - 2);
             recvData = szRecvData.Split((char)6);
 
@@ -2890,6 +2903,7 @@ namespace MES_JALTETOR
             foreach (string str in recvData)
             {
                 sGrid = str.Split((char)4);
+                if (sGrid.Length < 3) continue;
                 string szName = sGrid[0];   // Name
                 string szFileVer = sGrid[1];// File Version
                 string szID = sGrid[2];    // ID

@@ -250,6 +250,10 @@ namespace MES_JALTETOR
                 // The factory code follows the prefix with no separator, e.g. factory "F1" gives
                 // "CM01F1".
                 sSql = "CM01" + nsGlobal.Global.workinfo.szFactoryCD;
+                // A new table is created so the one still bound to cboMixing is not passed to the
+                // query.
+                dtData1 = null;
+                dtData1 = new DataTable();
                 string Rtn = FuncUtil.GetDataSql(this, sSql, ref dtData1, ref iRowCount, nsGlobal.Global.workinfo.szServerIP, nsGlobal.Global.workinfo.szPortNo);
                 // Any reply other than "OK" is an error whose text starts at the third character.
                 // A reply shorter than two characters throws and is reported by the catch.

@@ -80,8 +80,13 @@ namespace MES_JALTETOR.Tests
         }
 
         [Fact]
-        public void LotScan_FillsScreenAndRegistersStartOnce_ASecondScanReusesIt()
+        public void LotScan_FillsScreenAndReusesTheOpenStart_ANewScanWaitsForTheEnd()
         {
+            // A start of this order still open, as the program leaves it when restarted mid-work.
+            DataTable dtStarts = null;
+            int nCount = 0;
+            Assert.Equal("OK", nsFuncUtil.FuncUtil.GetDataSql(null, "MX04P100\x004R31\x004WC21\x004RM03\x004U002\x004WO-20261214-06\x004", ref dtStarts, ref nCount, "127.0.0.1", "9201"));
+
             Assert.Empty(Scan("L20261214006"));
             Assert.Equal("WO-20261214-06", Caption("lblWorkOrderNo"));
             Assert.Equal("대한고무", Caption("lblUseCompany"));
@@ -96,11 +101,12 @@ namespace MES_JALTETOR.Tests
             FormDriver.Pump(1500);
             Assert.NotEqual("", Caption("lblWorkingTime"));
 
-            DataTable dtStarts = FormDriver.OpenStarts("WO-20261214-06");
-            Assert.Equal(1, dtStarts.Rows.Count);
-            Assert.Empty(Scan("L20261214006"));
             Assert.Equal(1, FormDriver.OpenStarts("WO-20261214-06").Rows.Count);
             Assert.Equal(dtStarts.Rows[0]["RESULT_NO"], FormDriver.Field<string>(frmMain, "szRESULT_NO"));
+
+            Assert.Equal(new[] { "LOT-NO스캔|롤러믹싱 작업중에 있습니다." }, Scan("L20261214001"));
+            Assert.Equal("WO-20261214-06", Caption("lblWorkOrderNo"));
+            Assert.Equal(0, FormDriver.OpenStarts("WO-20261214-01").Rows.Count);
         }
 
         [Fact]
@@ -171,8 +177,7 @@ namespace MES_JALTETOR.Tests
         {
             Assert.Equal(new[] { "LOT-NO스캔|스캔한 데이타가 없습니다." }, Scan(""));
 
-            List<string> alMessages = Scan("NOSUCHLOT");
-            Assert.Equal("스캔LOT조회|스캔한 배합정보가 존재하지 않습니다.", alMessages.First());
+            Assert.Equal(new[] { "스캔LOT조회|스캔한 배합정보가 존재하지 않습니다." }, Scan("NOSUCHLOT"));
             Assert.Equal("", Caption("lblWorkOrderNo"));
             Assert.Equal("NOSUCHLOT", FormDriver.Field<SSMTextBox1>(frmMain, "txtScanLot").text);
             Assert.Equal(0, FormDriver.OpenStarts("").Rows.Count);

@@ -1678,12 +1678,12 @@ namespace MES_JALTETOR
             gridDW12.FontSize = (15f);
 
             // 컬럼 Alignment 설정(좌 : 1 / 중 : 4 / 우 : 7 )
-            dgMixingSeq.Cols["NO"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.RightCenter;           
-            dgMixingSeq.Cols["MINOR_NM"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
-            dgMixingSeq.Cols["SUMMER_MIN"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
+            dgMixingSeq.Cols[gridDW12_COLUMN.NO].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.RightCenter;           
+            dgMixingSeq.Cols[gridDW12_COLUMN.MINOR_NM].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
+            dgMixingSeq.Cols[gridDW12_COLUMN.SUMMER_MIN].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
 
-            dgMixingSeq.Cols["SUMMER_SEC"].Visible = false;
-            dgMixingSeq.Cols["JOB_CD"].Visible = false;
+            dgMixingSeq.Cols[gridDW12_COLUMN.SUMMER_SEC].Visible = false;
+            dgMixingSeq.Cols[gridDW12_COLUMN.JOB_CD].Visible = false;
 
             // 조건표
             col = 0;
@@ -1708,9 +1708,9 @@ namespace MES_JALTETOR
             gridDW13.FontSize = (15f);
 
             // 컬럼 Alignment 설정(좌 : 1 / 중 : 4 / 우 : 7 )
-            dgCondition.Cols["NO"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.RightCenter;
-            dgCondition.Cols["UD_MINOR_NM"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
-            dgCondition.Cols["UD_MINOR_NM1"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
+            dgCondition.Cols[gridDW13_COLUMN.NO].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.RightCenter;
+            dgCondition.Cols[gridDW13_COLUMN.UD_MINOR_NM].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
+            dgCondition.Cols[gridDW13_COLUMN.UD_MINOR_NM1].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
 
 
             tabActualMixing.SelectTab(TABCONTROL_NAME.WorkReview);
@@ -1862,14 +1862,14 @@ namespace MES_JALTETOR
         private void btnWorkEnd_MouseDown(object sender, System.EventArgs e)
         {
             // In auto mode, writes 0001 to D0002 when the operator confirms the end. The address
-            // is passed without its device letter: "D0002".Substring(1) is "0002".
+            // is passed without its device letter, "0002".
             if (this.rdoAuto.Checked)
             {
                 string[] readDeviceBlockName;
                 string[] writeDeviceBlockName;
                 readDeviceBlockName = new string[1];
                 writeDeviceBlockName = new string[1];
-                readDeviceBlockName[0] = "D0002".Substring(1);
+                readDeviceBlockName[0] = nsGlobal.Global.PLCAddress.WorkEnd.Substring(1);
                 writeDeviceBlockName[0] = "0001";
                 nsMaster_K_Cnet.Cnet_Frame.Write_Word_Data_Continue(plc_Cnet, "D", readDeviceBlockName[0], writeDeviceBlockName, writeDeviceBlockName.Length, nsGlobal.Global.workinfo.szPLC_Cnet_LOG);
             }
@@ -2127,9 +2127,9 @@ namespace MES_JALTETOR
                 // 아스키코드로 변환된 데이타
                 Hashtable htBarcode = new Hashtable();
 
-                // Process code "20" gets the layout with equipment, valid-date and process fields;
-                // other processes get the shorter one.
-                if (nsGlobal.Global.workinfo.szProcessCD == "20")
+                // The mixing process gets the layout with equipment, valid-date and process
+                // fields; other processes get the shorter one.
+                if (nsGlobal.Global.workinfo.szProcessCD == nsGlobal.Global.Process.MIXING)
                 {
                     g.DrawRectangle(blackPen, XGab + 1, YGab + 1, XGab + 78, YGab + 16);
                     g.DrawRectangle(blackPen, XGab + 1, YGab + 17, XGab + 78, YGab + 10);   // 레이블 상단(2row x 2col)
@@ -2455,10 +2455,10 @@ namespace MES_JALTETOR
                     return false;
                 }
                 // Only the first matching row is shown.
-                lblWorkOrderNo.Caption = dtData1.Rows[0]["WK_ORD_NO"].ToString();
-                lblUseCompany.Caption = dtData1.Rows[0]["BP_NM"].ToString();
-                lblLotNo.Caption = dtData1.Rows[0]["LOT_NO"].ToString();
-                lblItemCD.Caption = dtData1.Rows[0]["ITEM_CD"].ToString();
+                lblWorkOrderNo.Caption = dtData1.Rows[0][ScanLot_COLUMN.WK_ORD_NO].ToString();
+                lblUseCompany.Caption = dtData1.Rows[0][ScanLot_COLUMN.BP_NM].ToString();
+                lblLotNo.Caption = dtData1.Rows[0][ScanLot_COLUMN.LOT_NO].ToString();
+                lblItemCD.Caption = dtData1.Rows[0][ScanLot_COLUMN.ITEM_CD].ToString();
                 // The mixing grid must be filled before the caller searches it for the countdown
                 // step.
                 Roller_Seq_Retrive();
@@ -2594,14 +2594,14 @@ namespace MES_JALTETOR
                 writeDeviceBlockName = new string[1];
 
                 // PLC 작업시간 설정
-                readDeviceBlockName[0] = "D0000".Substring(1);
+                readDeviceBlockName[0] = nsGlobal.Global.PLCAddress.OperationTime.Substring(1);
                 // Seconds go to D0000 as upper-case hex, padded to four digits; for example, 210
                 // becomes "00D2".
                 writeDeviceBlockName[0] = string.Format("{0:X4}", System.Int32.Parse(szOperationTime));
                 int ret = nsMaster_K_Cnet.Cnet_Frame.Write_Word_Data_Continue(plc_Cnet, "D", readDeviceBlockName[0], writeDeviceBlockName, writeDeviceBlockName.Length, nsGlobal.Global.workinfo.szPLC_Cnet_LOG);
 
                 // PLC 자동작업 Flag 설정
-                readDeviceBlockName[0] = "D0001".Substring(1);
+                readDeviceBlockName[0] = nsGlobal.Global.PLCAddress.WorkStart.Substring(1);
                 // The auto flag in D0001 is written after the time, so the time is already in
                 // place when the flag is set.
                 writeDeviceBlockName[0] = "0001";
@@ -2674,10 +2674,10 @@ namespace MES_JALTETOR
                 szSql = szSql + lblItemCD.Caption.ToString() + '\x004';
                 // The job code selects the condition set: R31 sends "007", R32 sends "008", and
                 // any other code sends "009".
-                if (nsGlobal.Global.workinfo.szJob_code == "R31")
+                if (nsGlobal.Global.workinfo.szJob_code == nsGlobal.Global.JobCodeDiv.ROLLER_1)
                     szSql = szSql + "007";
                 else
-                    if (nsGlobal.Global.workinfo.szJob_code == "R32")
+                    if (nsGlobal.Global.workinfo.szJob_code == nsGlobal.Global.JobCodeDiv.ROLLER_2)
                     szSql = szSql + "008";
                 else
                     szSql = szSql + "009";
@@ -2774,7 +2774,7 @@ namespace MES_JALTETOR
         private void DownloadCheckStart()
         {
             nsConfig.Config ini = new nsConfig.Config();
-            ini.strConfigFile = nsGlobal.Global.szHomeDir + "JaltetorFiles.ini";
+            ini.strConfigFile = nsGlobal.Global.szHomeDir + nsGlobal.Global.szVersionFile;
             ini.ConfigFileRead(); // INI파일을 읽어오는 메소드를 찾아서 읽어온다.
             // A missing Download Type key counts as DownVerCheck. Any other value compares each
             // common file's version with the server.
@@ -2796,7 +2796,7 @@ namespace MES_JALTETOR
         private void DownloadVersionCheck()
         {
             nsConfig.Config ini = new nsConfig.Config();
-            ini.strConfigFile = nsGlobal.Global.szHomeDir + "JaltetorFiles.ini";
+            ini.strConfigFile = nsGlobal.Global.szHomeDir + nsGlobal.Global.szVersionFile;
             ini.ConfigFileRead(); // INI파일을 읽어오는 메소드를 찾아서 읽어온다.
             // Last Version defaults to "0" when absent.
             string DownVer = ini.ConfigReadData("Download", "Last Version", "0");
@@ -2844,11 +2844,11 @@ namespace MES_JALTETOR
                 // A\x004verA\x004idA\x006B\x004verB\x004idB.
                 szArg[1] = szFilename = szFilename.Substring(0, szFilename.Length - 1); // 파일명_버전정보_ID
                 szArg[2] = nsGlobal.Global.workinfo.szServerIP + '\x004' + nsGlobal.Global.workinfo.szPortNo + '\x004';
-                szArg[3] = "JaltetorFiles.ini";
+                szArg[3] = nsGlobal.Global.szVersionFile;
                 nsUsrFunction.UsrFunction.MessageBoxInfo("공통모듈 프로그램을 다운로드 하겠습니다.\n잠시만 기다려 주세요.", "최신 다운로드 파일정보 조회");
                 // Starts the downloader with this program's path, the file list, the server
                 // address and the ini name, then ends this process at once.
-                System.Diagnostics.Process.Start(nsGlobal.Global.szHomeDir + "JaltetorFilesDownload.exe", " " + szArg[0] + " " + szArg[1] + " " + szArg[2] + " " + szArg[3] + " ");
+                System.Diagnostics.Process.Start(nsGlobal.Global.szHomeDir + nsGlobal.Global.szVersionManager, " " + szArg[0] + " " + szArg[1] + " " + szArg[2] + " " + szArg[3] + " ");
                 System.Windows.Forms.Application.ExitThread();
                 System.Environment.Exit(0);
             }
@@ -2864,14 +2864,14 @@ namespace MES_JALTETOR
         private void FileVersionCheck()
         {
             nsConfig.Config ini = new nsConfig.Config();
-            ini.strConfigFile = nsGlobal.Global.szHomeDir + "JaltetorFiles.ini";
+            ini.strConfigFile = nsGlobal.Global.szHomeDir + nsGlobal.Global.szVersionFile;
             ini.ConfigFileRead(); // INI파일을 읽어오는 메소드를 찾아서 읽어온다.
             string FlashDisk = ini.ConfigReadData("Flash Disk", "Flash Disk", "");
             string CommonFiles = ini.ConfigReadData("Common Files", "Files", "");
             string DownFiles = ini.ConfigReadData("Download", "Files", "");
             // Files lists names separated by '~'. Each name is also a key holding its local
             // version, "0" when absent.
-            string[] arrCommonFiles = CommonFiles.Split('~');
+            string[] arrCommonFiles = CommonFiles.Split(nsGlobal.Global.cDivChar);
 
             string szCommonFiles = "";
             for (int i = 0; i < arrCommonFiles.Length; i++)
@@ -2926,9 +2926,9 @@ namespace MES_JALTETOR
             szArg[0] = System.Environment.GetCommandLineArgs()[0];
             szArg[1] = szFilename = szFilename.Substring(0, szFilename.Length - 1); // 파일명+파일버전
             szArg[2] = nsGlobal.Global.workinfo.szServerIP + '\x004' + nsGlobal.Global.workinfo.szPortNo + '\x004';
-            szArg[3] = "JaltetorFiles.ini";
+            szArg[3] = nsGlobal.Global.szVersionFile;
             System.Windows.Forms.MessageBox.Show("공통모듈 프로그램을 다운로드 하겠습니다.\n잠시만 기다려 주세요.");
-            System.Diagnostics.Process.Start(nsGlobal.Global.szHomeDir + "JaltetorFilesDownload.exe", " " + szArg[0] + " " + szArg[1] + " " + szArg[2] + " " + szArg[3] + " ");
+            System.Diagnostics.Process.Start(nsGlobal.Global.szHomeDir + nsGlobal.Global.szVersionManager, " " + szArg[0] + " " + szArg[1] + " " + szArg[2] + " " + szArg[3] + " ");
             System.Windows.Forms.Application.ExitThread();
             System.Environment.Exit(0);
         }

@@ -177,27 +177,27 @@ namespace MES_JALTETOR
             DataColumn dc = new DataColumn();
             dc.DataType = Type.GetType("System.String");
             dc.ColumnName = "JobCode";
-            dc.DefaultValue = "R31";
+            dc.DefaultValue = Global.JobCodeDiv.ROLLER_1;
             dtData1.Columns.Add(dc);
             DataColumn dc1 = new DataColumn();
             dc1.DataType = Type.GetType("System.String");
             dc1.ColumnName = "JobCodeNM";
-            dc1.DefaultValue = "롤라믹싱 1차";
+            dc1.DefaultValue = Global.JobCodeDiv.ROLLER_1_NM;
             dtData1.Columns.Add(dc1);
 
             DataRow dr = null;
             dr = dtData1.NewRow();
-            dr["JobCode"] = "R31";
-            dr["JobCodeNM"] = "롤라믹싱 1차";
+            dr["JobCode"] = Global.JobCodeDiv.ROLLER_1;
+            dr["JobCodeNM"] = Global.JobCodeDiv.ROLLER_1_NM;
             dtData1.Rows.Add(dr);
             dr = dtData1.NewRow();
-            dr["JobCode"] = "R32";
-            dr["JobCodeNM"] = "롤라믹싱 2차";
+            dr["JobCode"] = Global.JobCodeDiv.ROLLER_2;
+            dr["JobCodeNM"] = Global.JobCodeDiv.ROLLER_2_NM;
             dtData1.Rows.Add(dr);
 
             dr = dtData1.NewRow();
-            dr["JobCode"] = "R33";
-            dr["JobCodeNM"] = "롤라믹싱 3차";
+            dr["JobCode"] = Global.JobCodeDiv.ROLLER_3;
+            dr["JobCodeNM"] = Global.JobCodeDiv.ROLLER_3_NM;
             dtData1.Rows.Add(dr);
 
 
@@ -276,10 +276,10 @@ namespace MES_JALTETOR
 
                     // These values are removed before the first item is selected, so the default
                     // selection is never one of them.
-                    FuncUtil.DelComboItemByValue(cboProcess, "10");
-                    FuncUtil.DelComboItemByValue(cboProcess, "30");
-                    FuncUtil.DelComboItemByValue(cboProcess, "40");
-                    FuncUtil.DelComboItemByValue(cboProcess, "50");
+                    FuncUtil.DelComboItemByValue(cboProcess, Global.Process.PREPARE);
+                    FuncUtil.DelComboItemByValue(cboProcess, Global.Process.FORMING);
+                    FuncUtil.DelComboItemByValue(cboProcess, Global.Process.ASSEMBLY);
+                    FuncUtil.DelComboItemByValue(cboProcess, Global.Process.COMPLETE);
                     this.cboProcess.setSelectedIndex(0);
 
                     if (nsGlobal.Global.workinfo.szProcessCD != "")

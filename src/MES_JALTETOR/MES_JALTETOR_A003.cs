@@ -177,7 +177,7 @@ namespace MES_JALTETOR
             public const string UD_MINOR_NM = "UD_MINOR_NM";
             public const string VALUE1 = "VALUE1";
             public const string UD_MINOR_NM1 = "UD_MINOR_NM1";
-            public const string VALUE2 = "VALUE1";
+            public const string VALUE2 = "VALUE2";
         }
 
         private DateTime dtRollerStart = new DateTime();
@@ -2538,11 +2538,10 @@ namespace MES_JALTETOR
                 sSql = sSql + nsGlobal.Global.workinfo.szFacilityCD + '\x004';
                 sSql = sSql + nsGlobal.Global.workinfo.szOperatorCD + '\x004';
                 sSql = sSql + lblWorkOrderNo.Caption.ToString() + '\x004';
-                sSql = sSql ?? "";
                 DataTable dtData = null;
                 dtData = new DataTable();
                 string szResult = nsFuncUtil.FuncUtil.GetDataSql(this, sSql, ref dtData, ref nCnt, nsGlobal.Global.workinfo.szServerIP, nsGlobal.Global.workinfo.szPortNo);
-                if (!(szResult.PadLeft(2).Equals("OK")))
+                if (!(szResult.Equals("OK")))
                 {
                     nsUsrFunction.UsrFunction.MessageBoxErr(szResult.Substring(2), "롤러작업 시작");
                     return;
@@ -2752,8 +2751,8 @@ namespace MES_JALTETOR
                     // "03:30", and the raw 210 goes into the hidden SUMMER_SEC column.
                     int nTime = System.Int32.Parse(dtData1.Rows[i]["SUMMER_MIN"].ToString());
                     int nMin = nTime / 60;
-                    int nMin1 = nTime % 60;
-                    gridDW12.SetData(this.gridDW12.Rows.Fixed + i, this.gridDW12.Cols.Fixed + 2, string.Format("{0}:{1}", nMin.ToString("00"), nMin1.ToString("00")));
+                    int nSec = nTime % 60;
+                    gridDW12.SetData(this.gridDW12.Rows.Fixed + i, this.gridDW12.Cols.Fixed + 2, string.Format("{0}:{1}", nMin.ToString("00"), nSec.ToString("00")));
                     gridDW12.SetData(this.gridDW12.Rows.Fixed + i, this.gridDW12.Cols.Fixed + 3, dtData1.Rows[i]["SUMMER_MIN"].ToString());
                     gridDW12.SetData(this.gridDW12.Rows.Fixed + i, this.gridDW12.Cols.Fixed + 4, dtData1.Rows[i]["JOB_CD"].ToString());
                 }

@@ -1675,7 +1675,7 @@ namespace MES_JALTETOR
             gridDW12.Styles["Highlight"].ForeColor = Color.FromArgb(51, 51, 51);
             gridDW12.Styles["Highlight"].BackColor = Color.FromArgb(255, 223, 200);
             gridDW12.RowsDefaultSize = 30;
-            gridDW12.FontSize = (15f);
+            gridDW12.FontSize = 15f;
 
             // 컬럼 Alignment 설정(좌 : 1 / 중 : 4 / 우 : 7 )
             dgMixingSeq.Cols[gridDW12_COLUMN.NO].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.RightCenter;           
@@ -1705,7 +1705,7 @@ namespace MES_JALTETOR
             gridDW13.Styles["Highlight"].ForeColor = Color.FromArgb(51, 51, 51);
             gridDW13.Styles["Highlight"].BackColor = Color.FromArgb(255, 223, 200);
             gridDW13.RowsDefaultSize = 30;
-            gridDW13.FontSize = (15f);
+            gridDW13.FontSize = 15f;
 
             // 컬럼 Alignment 설정(좌 : 1 / 중 : 4 / 우 : 7 )
             dgCondition.Cols[gridDW13_COLUMN.NO].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.RightCenter;
@@ -1964,10 +1964,10 @@ namespace MES_JALTETOR
                 // station's job code supplies both the display text and the countdown seconds.
                 for (int i = 1; i < this.dgMixingSeq.Rows.Count; i++)
                 {
-                    if ((dgMixingSeq.GetData(i, gridDW12_COLUMN.JOB_CD)).ToString() == nsGlobal.Global.workinfo.szJob_code)
+                    if (dgMixingSeq.GetData(i, gridDW12_COLUMN.JOB_CD).ToString() == nsGlobal.Global.workinfo.szJob_code)
                     {
-                        szMixingTime = (dgMixingSeq.GetData(i, gridDW12_COLUMN.SUMMER_MIN)).ToString();
-                        szMixingSec = (dgMixingSeq.GetData(i, gridDW12_COLUMN.SUMMER_SEC)).ToString();
+                        szMixingTime = dgMixingSeq.GetData(i, gridDW12_COLUMN.SUMMER_MIN).ToString();
+                        szMixingSec = dgMixingSeq.GetData(i, gridDW12_COLUMN.SUMMER_SEC).ToString();
                         break;
                     }
                 }
